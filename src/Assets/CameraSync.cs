@@ -15,11 +15,11 @@ public class CameraSync : MonoBehaviour
 
     // Non-Serialized Fields
     private Transform m_cameraTransform;
-    private Transform m_initialCameraTransfrom;
+    private Transform m_initialCameraTransform;
 
     void Awake()
     {
-        m_initialCameraTransfrom = GetComponent<Transform>();
+        m_initialCameraTransform = GetComponent<Transform>();
     }
     void Start()
     {
